@@ -136,8 +136,8 @@ namespace UnitedUI
             {
                 switch (m_PKKind)
                 {
-                    case Kinds.HwMonSetInterval:
-                    case Kinds.HwMonReadInterval:
+                    case Kinds.MonSetMonInterval:
+                    case Kinds.MonReadMonInterval:
                         m_monInterval = Convert.ToUInt16(m_sData, 16);
                         if (Define.FrmSetMonInterval != null)
                         {
