@@ -4,7 +4,6 @@ namespace UnitedUI
     {
         public RegisterController()
         {
-            RegistRegisters();
         }
 
         // Register init
