@@ -74,7 +74,7 @@ namespace UnitedUI
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FormAbout";
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "About";
             this.ResumeLayout(false);
         }
