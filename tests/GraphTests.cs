@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Windows.Forms;
 using PelneMex.DynamicGraphEx;
 using Xunit;
 
@@ -6,13 +7,33 @@ namespace UnitedUI.Tests
 {
     public class GraphTests
     {
+        /// <summary>
+        /// Builds and shows the graph window as FormMain.ViewGraph does.
+        /// </summary>
+        private static FormGraphEx OpenGraph()
+        {
+            FormGraphEx graph = new FormGraphEx(13, "DETAILS", 12, true, true, 2, "details_graph.dat", true, 2);
+            for (int ch = 0; ch < 13; ch++)
+            {
+                graph.SetSeriesNames(ch, "SEN", "REF", "SEN %");
+                graph.SetViewOptionY1(ch, 1500, 4000, 400);
+                graph.SetViewOptionY2(ch, 0, 15, 3);
+            }
+            graph.SetAllSeriesUsed(false);
+            graph.SetSeriesUsed(0, true);
+            graph.SetSeriesUsed(1, true);
+            graph.SetSeriesUsed(2, true);
+            graph.Show();
+            Application.DoEvents();
+            return graph;
+        }
+
         [Fact]
         public void GraphKeepsAtMostTheXMaximumOfPointsPerSeries()
         {
-            // As FormMain.ViewGraph builds it.
-            using (FormGraphEx graph = new FormGraphEx(13, "DETAILS", 12, true, true, 2, "details_graph.dat", true, 2))
+            FormGraphEx graph = OpenGraph();
+            try
             {
-                graph.SetSeriesNames(0, "SEN", "REF", "SEN %");
                 double xMax = graph.ListUCGraph[0].Chart.ChartAreas[0].AxisX.Maximum;
                 Assert.Equal(200, xMax);
 
@@ -24,6 +45,31 @@ namespace UnitedUI.Tests
                 Assert.Equal(2749, graph.ListUCGraph[0].Chart.Series[0].Points[199].YValues[0]);
                 Assert.Equal("2749", graph.ListUCGraph[0].LblValue1.Text);
                 Assert.Equal(Color.PaleTurquoise, graph.ListUCGraph[0].Chart.BackColor);
+            }
+            finally
+            {
+                graph.Close();
+            }
+        }
+
+        [Fact]
+        public void ClosingSavesTheAxisSettingsAndReopeningReadsThemBack()
+        {
+            FormGraphEx graph = OpenGraph();
+            graph.SetViewOptionY1(5, 2000, 3500, 300);
+            graph.Close();
+            Assert.False(graph.DisplayOn);
+
+            graph = OpenGraph();
+            try
+            {
+                Assert.Equal(3500, graph.ListUCGraph[5].MaximumY1);
+                Assert.Equal(2000, graph.ListUCGraph[5].MinimumY1);
+                Assert.Equal(4000, graph.ListUCGraph[4].MaximumY1);
+            }
+            finally
+            {
+                graph.Close();
             }
         }
     }

@@ -374,6 +374,10 @@ namespace PelneMex.DynamicGraphEx
 
 			// Settings Save
 			SaveSettings();
+
+			// The list is static: the next form's InitializeComponent can raise Resize, which must
+			// not lay out this form's disposed charts.
+			m_listUCGraph.Clear();
 		}
 		#endregion Constructor, Events
 
