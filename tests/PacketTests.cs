@@ -24,13 +24,14 @@ namespace UnitedUI.Tests
 
             ReceiveThread rth = new ReceiveThread();
             Thread thread = new Thread(rth.DoWork);
+            thread.IsBackground = true;
             thread.Start();
             DateTime until = DateTime.Now.AddSeconds(5);
             while (Define.RecvDataQue.Count > 0 && DateTime.Now < until)
                 Thread.Sleep(10);
             Thread.Sleep(100);
             rth.Stop();
-            thread.Join();
+            Assert.True(thread.Join(5000), "ReceiveThread did not stop");
 
             return Define.RpkQue.ToArray();
         }
@@ -77,9 +78,9 @@ namespace UnitedUI.Tests
         [Fact]
         public void ReceiveThreadFramesRepliesOutOfNoiseAndSplitReads()
         {
-            // Noise before '$' is dropped, a frame split over two reads is joined, and a frame
-            // whose head is no packet is not queued.
-            Packet[] pks = Receive("xx$RX0", "A3C#$ZZ00#$RC", "50#");
+            // Noise before '$', even with a '#' in it, is dropped, a frame split over two reads
+            // is joined, and a frame whose head is no packet is not queued.
+            Packet[] pks = Receive("#x$RX0", "A3C#$ZZ00#$RC", "50#");
 
             Assert.Equal(2, pks.Length);
             Assert.Equal(PacketBase.Kinds.RegSingleRead, pks[0].Kind);
