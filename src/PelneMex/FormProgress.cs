@@ -84,7 +84,6 @@ namespace PelneMex
             this.AutoScaleDimensions = new SizeF(7F, 15F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(260, 80);
-            this.ControlBox = false;
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.pbRun);
             this.Controls.Add(this.lblName);
