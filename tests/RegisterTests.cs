@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using Xunit;
 
 namespace UnitedUI.Tests
@@ -34,6 +35,36 @@ namespace UnitedUI.Tests
 
             Assert.Equal("A5", Define.RegControl.GetRegisterValue("08"));
             Assert.Equal("3C", Define.RegControl.GetRegisterValue("46"));
+        }
+
+        [Fact]
+        public void EnteringARegisterCellKeepsItsValue()
+        {
+            Define.LoginId = Define.LoginIds.Admin;
+            FormMain form = new FormMain();
+            form.Show();
+            Application.DoEvents();
+            try
+            {
+                DataGridView dgv = (DataGridView)form.Controls.Find("dgvRegister", true)[0];
+                // Rows 2 and 6 of the first column hold 02 and 08, as after a register read.
+                Define.RegControl.ForceSetVal("02", "44");
+                Define.RegControl.ForceSetVal("08", "00");
+                dgv[1, 2].Value = "44";
+                dgv[1, 6].Value = "00";
+
+                dgv.CurrentCell = dgv[1, 2];
+                dgv.CurrentCell = dgv[1, 6];
+                Application.DoEvents();
+
+                Assert.Equal("08", dgv[0, 6].Value);
+                Assert.Equal("00", dgv[1, 6].Value);
+                Assert.Equal("00", Define.RegControl.GetRegisterValue("08"));
+            }
+            finally
+            {
+                form.Close();
+            }
         }
     }
 }

@@ -1754,6 +1754,9 @@ namespace UnitedUI
         }
         private void dgvRegister_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono raises CellEnter before it moves the selection; DisplayBits reads the selection.
+            dgvRegister.ClearSelection();
+            dgvRegister[e.ColumnIndex, e.RowIndex].Selected = true;
 
             DisplayBits();
         }
