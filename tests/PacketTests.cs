@@ -98,6 +98,12 @@ namespace UnitedUI.Tests
             Assert.Equal("F", pk.Succ);
             Assert.Equal(-1, pk.RCount);
             Assert.Equal("44", Define.RegControl.GetRegisterValue("02"));
+
+            // A reply of a class without packets, such as Eeprom, is no register read either.
+            pk = new Packet("$EA01023C#");
+            Assert.False(pk.IsPacket);
+            Assert.Equal(PacketBase.Kinds.PK_NONE, pk.Kind);
+            Assert.Equal("44", Define.RegControl.GetRegisterValue("02"));
         }
 
         [Fact]

@@ -288,8 +288,10 @@ namespace PelneMex
         /// </summary>
         private void GetPacketKind()
         {
-            // Only the Register, Monitor and HW classes set m_bPKData and m_PKKind. For other
-            // classes both keep whatever the previous packet left in them.
+            // Only the Register, Monitor and HW classes set m_bPKData and m_PKKind. Other classes
+            // are no packet and of no kind.
+            m_bPKData = false;
+            m_PKKind = Kinds.PK_NONE;
             switch (m_PKClass)
             {
                 case Classes.None:
