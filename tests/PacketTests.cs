@@ -79,8 +79,9 @@ namespace UnitedUI.Tests
         public void ReceiveThreadFramesRepliesOutOfNoiseAndSplitReads()
         {
             // Noise before '$', even with a '#' in it, is dropped, a frame split over two reads
-            // is joined, and a frame whose head is no packet is not queued.
-            Packet[] pks = Receive("#x$RX0", "A3C#$ZZ00#$RC", "50#");
+            // is joined, and a frame whose head is no packet, or that is too short to parse, is
+            // not queued.
+            Packet[] pks = Receive("#x$RX0", "A3C#$ZZ00#$#$RC", "50#");
 
             Assert.Equal(2, pks.Length);
             Assert.Equal(PacketBase.Kinds.RegSingleRead, pks[0].Kind);

@@ -75,13 +75,14 @@ namespace UnitedUI
                         }
 
                         // This removes the consumed frame, including the skipped prefix, and keeps
-                        // the remainder for the next pass. An exception here leaves m_sRData
-                        // unchanged, so the same input is retried.
+                        // the remainder for the next pass.
                         m_sRData = m_sRData.Substring((iEnd - iStart) + 1, m_sRData.Length - ((iEnd - iStart) + 1));
                     }
                     catch (Exception ex)
                     {
                         PelneMex.SystemLog.ExceptionLog(ex);
+                        // The frame that threw is dropped, so it is not parsed again.
+                        m_sRData = m_sRData.Substring(m_sRData.IndexOf('#') + 1);
                     }
                 }
             }
