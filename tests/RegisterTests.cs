@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,6 +16,15 @@ namespace UnitedUI.Tests
 
             Define.RegControl.ForceSetVal("01", "FF");
             Assert.Equal("FF", Define.RegControl.GetRegisterValue("01"));
+        }
+
+        [Fact]
+        public void NonAdminCountLeavesOutTheAdminOnlyRegisters()
+        {
+            int adminOnly = Define.RegControl.Registers.Values.Count(reg => reg.AdminOnly);
+            Assert.True(adminOnly > 0);
+            Assert.Equal(Define.RegControl.TotalRegCnt, Define.RegControl.GetRegCnt(true));
+            Assert.Equal(Define.RegControl.TotalRegCnt - adminOnly, Define.RegControl.GetRegCnt(false));
         }
 
         [Fact]

@@ -50,9 +50,14 @@ namespace PelneMex
             RegistRegisters();      // 레지스터 등록
             SetBitEnabled();        // 비트 활성화/비활성화 설정
 
-            // The count is fixed here. Registers added to m_dicReg later are not counted in
-            // TotalRegCnt or GetReadStr.
+            // The counts are fixed here. Registers added to m_dicReg later are not counted in
+            // TotalRegCnt, GetRegCnt or GetReadStr.
             m_iTotalRegCnt = m_dicReg.Count;
+            foreach (SingleRegister reg in m_dicReg.Values)
+            {
+                if (reg.AdminOnly)
+                    m_iAdminRegCnt++;
+            }
         }
 
 
