@@ -70,6 +70,15 @@ namespace UnitedUI.Tests
                 Assert.Equal("08", dgv[0, 6].Value);
                 Assert.Equal("00", dgv[1, 6].Value);
                 Assert.Equal("00", Define.RegControl.GetRegisterValue("08"));
+
+                // Showing a register's bits writes nothing: entering a register never read
+                // leaves it and the one before it as they were.
+                dgv.CurrentCell = dgv[1, 2];
+                dgv.CurrentCell = dgv[1, 3];
+                Application.DoEvents();
+                Assert.Equal("", dgv[1, 3].Value);
+                Assert.Equal("44", dgv[1, 2].Value);
+                Assert.Equal("44", Define.RegControl.GetRegisterValue("02"));
             }
             finally
             {

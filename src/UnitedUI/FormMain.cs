@@ -107,6 +107,10 @@ namespace UnitedUI
         private FormGraphEx m_frmGraph;
         private bool m_autoSelectEn;
         /// <summary>
+        /// Set while SetBitsChecked loads a value into the bit buttons, so nothing is written back.
+        /// </summary>
+        private bool m_bitsFromCode;
+        /// <summary>
         /// Static, so every FormMain instance shares it; it guards the reads of Define.MonData that
         /// feed the graph.
         /// </summary>
@@ -1190,10 +1194,12 @@ namespace UnitedUI
 
                 Function.IntToBinArr(col_val, flagArr);
 
+                m_bitsFromCode = true;
                 for (int i = 0; i < 8; i++)
                 {
                     m_lsBitVal[i].Checked = flagArr[i];
                 }
+                m_bitsFromCode = false;
             }
             catch (Exception e)
             {
@@ -1318,8 +1324,8 @@ namespace UnitedUI
         }
 
         /// <summary>
-        /// Setting Checked from code (SetBitsChecked) also lands here, so loading a value into the
-        /// buttons writes the same value back to the store.
+        /// Setting Checked from code (SetBitsChecked) also lands here, and then only recolours the
+        /// button.
         /// </summary>
         private void SetBitProcess(int idx)
         {
@@ -1334,7 +1340,8 @@ namespace UnitedUI
                 m_lsBitVal[idx].ForeColor = Color.Black;
             }
 
-            ChkBoxToRegister(dgvRegister);
+            if (m_bitsFromCode == false)
+                ChkBoxToRegister(dgvRegister);
             RegisterToSelection();
         }
 
@@ -1857,10 +1864,12 @@ namespace UnitedUI
 
             Function.IntToBinArr(col_val, flagArr);
 
+            m_bitsFromCode = true;
             for (int i = 0; i < 8; i++)
             {
                 m_lsBitVal[i].Checked = flagArr[i];
             }
+            m_bitsFromCode = false;
         }
 
         /// <summary>
