@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using System.Windows.Forms;
 using Class.Data;
 using PelneMex;
 using Xunit;
@@ -146,6 +147,23 @@ namespace UnitedUI.Tests
             Assert.Equal("TSM12S", pk.FWTargetIC);
 
             new Packet("$RC6A#");
+            Assert.Equal("6A", Define.I2cAddr);
+        }
+
+        [Fact]
+        public void AnI2cAddressThatCannotBeSentIsNotTaken()
+        {
+            // No port is open, so SendData fails.
+            FormMain main = new FormMain();
+            Define.I2cAddr = "6A";
+            using (FormSetI2cAddr frm = new FormSetI2cAddr())
+            {
+                frm.Show();
+                ((DataGridView)frm.Controls.Find("dgvChipID", true)[0])[0, 0].Value = "52";
+                ((Button)frm.Controls.Find("btnSet", true)[0]).PerformClick();
+            }
+            main.Dispose();
+
             Assert.Equal("6A", Define.I2cAddr);
         }
 

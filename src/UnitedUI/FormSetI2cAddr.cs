@@ -64,9 +64,6 @@ namespace UnitedUI
             try
             {
                 newI2cAddr = this.dgvChipID[0,0].Value.ToString();
-                // The write packet below is built from Define.I2cAddr, so it must be set before
-                // the packet is made.
-                Define.I2cAddr = newI2cAddr;
             }
             catch( Exception ex )
             {
@@ -76,10 +73,12 @@ namespace UnitedUI
 
             try
             {
-                string packetString = PacketBase.GetSendPacketString( PacketBase.Kinds.RegWriteChipId , Define.I2cAddr );
+                // Define.I2cAddr takes the new address only once it is sent.
+                string packetString = PacketBase.GetSendPacketString( PacketBase.Kinds.RegWriteChipId , newI2cAddr );
                 if( !Define.FrmMain.SendData( packetString ) )
                 {
                     SystemLog.ERROUT( "[Chip ID Change Send Fail !!][" + packetString + "]" );
+                    return;
                 }
             }
             catch( Exception ex )
