@@ -72,5 +72,23 @@ namespace UnitedUI.Tests
                 graph.Close();
             }
         }
+
+        [Fact]
+        public void TwoOpenGraphsKeepTheirOwnCharts()
+        {
+            FormGraphEx first = OpenGraph();
+            FormGraphEx second = OpenGraph();
+            try
+            {
+                Assert.Equal(13, first.ListUCGraph.Count);
+                Assert.Same(first, first.ListUCGraph[0].Parent);
+                Assert.Same(second, second.ListUCGraph[0].Parent);
+            }
+            finally
+            {
+                second.Close();
+                first.Close();
+            }
+        }
     }
 }

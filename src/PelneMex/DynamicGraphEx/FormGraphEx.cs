@@ -36,10 +36,9 @@ namespace PelneMex.DynamicGraphEx
 		private int m_decimalPlaces;
 
 		/// <summary>
-		/// The list is static, so every instance of this form shares it, and each constructor
-		/// empties it before adding its own charts.
+		/// Each form holds its own charts; each constructor empties the list before adding them.
 		/// </summary>
-		private static List<UCGraphEx> m_listUCGraph = new List<UCGraphEx>();
+		private List<UCGraphEx> m_listUCGraph = new List<UCGraphEx>();
 
 		public bool UseSecondaryYAxis
 		{
@@ -374,10 +373,6 @@ namespace PelneMex.DynamicGraphEx
 
 			// Settings Save
 			SaveSettings();
-
-			// The list is static: the next form's InitializeComponent can raise Resize, which must
-			// not lay out this form's disposed charts.
-			m_listUCGraph.Clear();
 		}
 		#endregion Constructor, Events
 
