@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using PelneMex.DynamicGraphEx;
 using Xunit;
@@ -88,6 +89,49 @@ namespace UnitedUI.Tests
             {
                 second.Close();
                 first.Close();
+            }
+        }
+
+        [Fact]
+        public void SettingsDialogListsTheUsedSeriesAndLoadsTheChosenChart()
+        {
+            FormGraphEx graph = OpenGraph();
+            graph.SetSeriesUsed(0, false);
+            graph.SetViewOptionY1(6, 100, 1000, 180);
+            graph.SetViewOptionY1(7, 1500, 4000, 500);
+            FormGraphOptionEx dlg = new FormGraphOptionEx(graph, true);
+            // Without the mends a warning box pops up; closing it lets the test fail, not hang.
+            Timer closer = new Timer { Interval = 500 };
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { f.Close(); break; } };
+            closer.Start();
+            try
+            {
+                dlg.Show();
+                Application.DoEvents();
+                CheckedListBox series = (CheckedListBox)dlg.Controls.Find("clstSeries", true)[0];
+                ComboBox items = (ComboBox)dlg.Controls.Find("cbbItems", true)[0];
+                Assert.Equal(new object[] { "REF", "SEN %" }, series.Items.Cast<object>());
+
+                // Chart 7's range lies wholly above chart 6's.
+                items.SelectedIndex = 7;
+                items.SelectedIndex = 8;
+                Assert.Equal(1500, ((NumericUpDown)dlg.Controls.Find("nudY1Min", true)[0]).Value);
+                Assert.Equal(4000, ((NumericUpDown)dlg.Controls.Find("nudY1Max", true)[0]).Value);
+
+                bool sen = graph.ListUCGraph[7].Chart.Series[0].Enabled;
+                series.SetItemChecked(0, false);
+                series.SetItemChecked(1, true);
+                ((Button)dlg.Controls.Find("btnApply", true)[0]).PerformClick();
+                Assert.Equal(sen, graph.ListUCGraph[7].Chart.Series[0].Enabled);
+                Assert.False(graph.ListUCGraph[7].Chart.Series[1].Enabled);
+                Assert.True(graph.ListUCGraph[7].Chart.Series[2].Enabled);
+            }
+            finally
+            {
+                closer.Dispose();
+                dlg.Close();
+                graph.SetSeriesUsed(0, true);
+                graph.Close();
             }
         }
     }

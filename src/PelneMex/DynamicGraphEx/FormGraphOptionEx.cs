@@ -70,14 +70,13 @@ namespace PelneMex.DynamicGraphEx
             // and states, and Apply writes the same index into each chart.
             for (int i = 0; i < m_parent.ListUCGraph[0].Chart.Series.Count; i++)
             {
-                // A skipped series still advances i, so SetItemChecked(i, ...) below can target a
-                // list row that does not exist once any earlier series is unused.
+                // A skipped series gets no row, so the row just added is the last one.
                 if (m_parent.SeriesUsed[i] == false)
                 {
 					continue;
                 }
                 clstSeries.Items.Add(m_parent.ListUCGraph[0].Chart.Series[i].Name);
-                clstSeries.SetItemChecked(i, m_parent.ListUCGraph[0].Chart.Series[i].Enabled);
+                clstSeries.SetItemChecked(clstSeries.Items.Count - 1, m_parent.ListUCGraph[0].Chart.Series[i].Enabled);
             }
             Function.SetCheckAll(clstSeries, chkAllSeries);
         }
@@ -153,11 +152,12 @@ namespace PelneMex.DynamicGraphEx
                         {
                             m_parent.ListUCGraph[chartAreaIndex].Chart.ChartAreas[0].AxisY2.LabelStyle.Format = "{0:#,##0}";
                         }
-                        // Row seriesIndex in clstSeries maps to Series[seriesIndex] in every
-                        // chart, so the list order must match the chart series order.
-                        for (int seriesIndex = 0; seriesIndex < clstSeries.Items.Count; seriesIndex++)
+                        // clstSeries holds a row for each used series only, in series order, as
+                        // InitSeriesSettings fills it.
+                        for (int seriesIndex = 0, row = 0; seriesIndex < m_parent.ListUCGraph[chartAreaIndex].Chart.Series.Count; seriesIndex++)
                         { 
-                            m_parent.ListUCGraph[chartAreaIndex].Chart.Series[seriesIndex].Enabled = clstSeries.GetItemChecked(seriesIndex);
+                            if (m_parent.SeriesUsed[seriesIndex])
+                                m_parent.ListUCGraph[chartAreaIndex].Chart.Series[seriesIndex].Enabled = clstSeries.GetItemChecked(row++);
                         }
                     }
                 }
@@ -189,9 +189,10 @@ namespace PelneMex.DynamicGraphEx
                     {
                         m_parent.ListUCGraph[chartAreaIndex].Chart.ChartAreas[0].AxisY2.LabelStyle.Format = "{0:#,##0}";
                     }
-                    for (int seriesIndex = 0; seriesIndex < clstSeries.Items.Count; seriesIndex++)
+                    for (int seriesIndex = 0, row = 0; seriesIndex < m_parent.ListUCGraph[chartAreaIndex].Chart.Series.Count; seriesIndex++)
                     {
-                        m_parent.ListUCGraph[chartAreaIndex].Chart.Series[seriesIndex].Enabled = clstSeries.GetItemChecked(seriesIndex);
+                        if (m_parent.SeriesUsed[seriesIndex])
+                            m_parent.ListUCGraph[chartAreaIndex].Chart.Series[seriesIndex].Enabled = clstSeries.GetItemChecked(row++);
                     }
                 }
 
@@ -298,6 +299,10 @@ namespace PelneMex.DynamicGraphEx
 
         private void cbbItems_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // The chosen chart's values are loaded one at a time, so the min/max linkage stays off
+            // meanwhile.
+            bool formShown = m_formShown;
+            m_formShown = false;
             try
             {
                 if (cbbItems.SelectedIndex == 0)
@@ -333,6 +338,7 @@ namespace PelneMex.DynamicGraphEx
                 ERROUT(ex.Message);
                 ERROUT(ex.StackTrace);
             }
+            m_formShown = formShown;
             // Runs even if loading failed partway, so the baseline matches whatever nudXCount
             // currently shows.
             m_oldXCount = nudXCount.Value;
