@@ -112,8 +112,10 @@ namespace PelneMex.DynamicGraphEx
                 decimal dTempValue = nudY1Min.Value;
                 nudY1Min.Value = nudY1Max.Value;
                 nudY1Max.Value = dTempValue;
-
-                dTempValue = nudY2Min.Value;
+            }
+            if (nudY2Min.Value > nudY2Max.Value)
+            {
+                decimal dTempValue = nudY2Min.Value;
                 nudY2Min.Value = nudY2Max.Value;
                 nudY2Max.Value = dTempValue;
             }
