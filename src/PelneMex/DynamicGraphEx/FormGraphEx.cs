@@ -691,6 +691,7 @@ namespace PelneMex.DynamicGraphEx
 			// public setters before the dialog returns.
 			FormGraphOptionEx dlg = new FormGraphOptionEx(this, m_useSecondaryYAxis);
 			dlg.ShowDialog();
+			dlg.Dispose();
 		}
 
 		public void UpdateGraph(int index, bool touch, double v1, double v2, double v3)

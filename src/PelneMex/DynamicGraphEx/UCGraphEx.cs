@@ -257,12 +257,12 @@ namespace PelneMex.DynamicGraphEx
 
         private void cmsiSettings_Click(object sender, EventArgs e)
         {
-            new FormGraphOptionEx(this.m_parent, this.m_controlNo, this.m_parent.UseSecondaryYAxis).ShowDialog();
+            using (FormGraphOptionEx dlg = new FormGraphOptionEx(this.m_parent, this.m_controlNo, this.m_parent.UseSecondaryYAxis)) dlg.ShowDialog();
         }
 
         private void cmsiSetAllCh_Click(object sender, EventArgs e)
         {
-            new FormGraphOptionEx(this.m_parent, this.m_parent.UseSecondaryYAxis).ShowDialog();
+            using (FormGraphOptionEx dlg = new FormGraphOptionEx(this.m_parent, this.m_parent.UseSecondaryYAxis)) dlg.ShowDialog();
         }
 
         #region Component Designer generated code
