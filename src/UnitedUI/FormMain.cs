@@ -946,7 +946,7 @@ namespace UnitedUI
         {
             lock (this)
             {
-                for (int i = 0; i < 12; i++)
+                for (int i = 0; i < Define.TCH_CH_CNT; i++)
                 {
                     dgvMonitor[1, i].Value = OUT_LEVEL_STR[Define.MonData.Channel[i].Touch];
 
@@ -1088,7 +1088,7 @@ namespace UnitedUI
 
             for (int i = 0; i < dgvMonitor.Rows.Count; i++)
             {
-                if (i == 12)
+                if (i == Define.DM_CH_IDX)
                     dgvMonitor[0, i].Value = "D M";
                 else
                     dgvMonitor[0, i].Value = (i + 1).ToString();
@@ -1688,7 +1688,7 @@ namespace UnitedUI
             if (m_frmGraph == null)
             {
                 // One chart per row, DGV_REG_ROW_CNT = 13, so the "D M" row gets a chart too.
-                m_frmGraph = new FormGraphEx(DGV_REG_ROW_CNT, "DETAILS", 12, true, true, 2, "details_graph.dat", true, 2);
+                m_frmGraph = new FormGraphEx(DGV_REG_ROW_CNT, "DETAILS", Define.DM_CH_IDX, true, true, 2, "details_graph.dat", true, 2);
 
                 // Initialize chart READ-ONLY values.
                 for (int ch = 0; ch < DGV_REG_ROW_CNT; ch++)

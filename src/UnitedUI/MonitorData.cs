@@ -9,7 +9,7 @@ namespace UnitedUI
         /// <summary>
         /// 13 slots: 12 touch channels plus the DM channel at index 12.
         /// </summary>
-        private ChannelData[] m_Channel = new ChannelData[13];
+        private ChannelData[] m_Channel = new ChannelData[Define.MAX_CH_CNT];
         public ChannelData[] Channel
         {
             get { return m_Channel; }
@@ -25,14 +25,14 @@ namespace UnitedUI
 
         public MonitorData()
         {
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < Define.MAX_CH_CNT; i++)
                 m_Channel[i] = new ChannelData();
 
             m_touchLog.PrefixFileName = "touch";
             m_touchLog.Path = System.Windows.Forms.Application.StartupPath + @"\log\";
             string txt = "";
             // The touch log has only 12 columns because DM has no touch state.
-            for (int i = 0; i < 12; i++)
+            for (int i = 0; i < Define.TCH_CH_CNT; i++)
             {
                 txt += " CH" + (i + 1).ToString();
             }
@@ -46,9 +46,9 @@ namespace UnitedUI
 
             string cntHeaderText = "";
             string perHeaderText = "";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < Define.MAX_CH_CNT; i++)
             {
-                if (i == 12)
+                if (i == Define.DM_CH_IDX)
                 {
                     cntHeaderText += " DM_SEN";
                     cntHeaderText += " DM_REF";
@@ -74,7 +74,7 @@ namespace UnitedUI
             // each, low bits first. For example, byte 0x1B gives CH1=3, CH2=2, CH3=1, CH4=0.
             for (int i = 0; i < 3; i++)
             {
-                touch = (byte)Convert.ToByte(touchStr.Substring(i * 2, 2), 16);
+                touch = Convert.ToByte(touchStr.Substring(i * 2, 2), 16);
 
                 for (int j = 0; j < 4; j++)
                 {
@@ -86,7 +86,7 @@ namespace UnitedUI
             // object is that shared instance.
             if (Define.GV.MonLogEnabled)
             {
-                for (int i = 0; i < 12; i++)
+                for (int i = 0; i < Define.TCH_CH_CNT; i++)
                     txt += " " + Define.MonData.Channel[i].Touch.ToString();
                 if (Define.GV.MonLogEnabled == true)
                     m_touchLog.Print(txt);
@@ -101,16 +101,16 @@ namespace UnitedUI
         {
             try
             {
-                channel = ((Packet)rpk).Channel;
+                channel = rpk.Channel;
                 // When SenCount is 20 or less, the reading is treated as no data and the channel
                 // is zeroed.
-                if (((Packet)rpk).SenCount > MIN_SEN_CNT)
+                if (rpk.SenCount > MIN_SEN_CNT)
                 {
-                    m_Channel[channel].SenCount = ((Packet)rpk).SenCount;
-                    m_Channel[channel].RefCount = ((Packet)rpk).RefCount;
+                    m_Channel[channel].SenCount = rpk.SenCount;
+                    m_Channel[channel].RefCount = rpk.RefCount;
                     // TouchPer counts in steps of 0.05%, so a raw value of 0x64 (100) becomes
                     // 5.00.
-                    m_Channel[channel].Percent = (float)(Convert.ToDouble(((Packet)rpk).TouchPer) * 0.05);
+                    m_Channel[channel].Percent = (float)(Convert.ToDouble(rpk.TouchPer) * 0.05);
                 }
                 else
                 {
@@ -121,11 +121,11 @@ namespace UnitedUI
 
                 // Channel 12 arrives last, so one count and one percent line is logged per full
                 // sweep of all 13 channels.
-                if (Define.GV.MonLogEnabled == true && channel == 12)
+                if (Define.GV.MonLogEnabled == true && channel == Define.DM_CH_IDX)
                 {
                     string strCnt = "";
                     string strPer = "";
-                    for (int i = 0; i < 13; i++)
+                    for (int i = 0; i < Define.MAX_CH_CNT; i++)
                     {
                         strCnt += " " + Define.MonData.Channel[i].SenCount.ToString();
                         strCnt += " " + Define.MonData.Channel[i].RefCount.ToString();
