@@ -15,7 +15,7 @@ namespace UnitedUI
         private System.ComponentModel.IContainer components = null;
         private GroupBox groupBox1;
         private Label label1;
-        private TextBox txtOldSpeed;
+        private TextBox txtOldI2cAddr;
         private Label label2;
         private Button btnSet;
         private Button btnClose;
@@ -92,7 +92,7 @@ namespace UnitedUI
 
         private void DisplayChipId( string i2cAddr )
         {
-            this.txtOldSpeed.Text = i2cAddr;
+            this.txtOldI2cAddr.Text = i2cAddr;
         }
 
         private void btnCancel_Click( object sender , EventArgs e )
@@ -152,7 +152,7 @@ namespace UnitedUI
             DataGridViewCellStyle columnStyle = new DataGridViewCellStyle();
             this.groupBox1 = new GroupBox();
             this.label1 = new Label();
-            this.txtOldSpeed = new TextBox();
+            this.txtOldI2cAddr = new TextBox();
             this.dgvChipID = new DataGridView();
             this.dataGridViewTextBoxColumn13 = new DataGridViewTextBoxColumn();
             this.label2 = new Label();
@@ -164,7 +164,7 @@ namespace UnitedUI
 
             // groupBox1
             this.groupBox1.Controls.Add( this.label1 );
-            this.groupBox1.Controls.Add( this.txtOldSpeed );
+            this.groupBox1.Controls.Add( this.txtOldI2cAddr );
             this.groupBox1.Controls.Add( this.dgvChipID );
             this.groupBox1.Controls.Add( this.label2 );
             this.groupBox1.Location = new Point( 13 , 5 );
@@ -185,15 +185,15 @@ namespace UnitedUI
             this.label1.Text = "Change to";
             this.label1.TextAlign = ContentAlignment.MiddleCenter;
 
-            // txtOldSpeed
-            this.txtOldSpeed.Location = new Point( 97 , 22 );
-            this.txtOldSpeed.Margin = new Padding( 4 , 7 , 4 , 7 );
-            this.txtOldSpeed.MaxLength = 2;
-            this.txtOldSpeed.Name = "txtOldSpeed";
-            this.txtOldSpeed.ReadOnly = true;
-            this.txtOldSpeed.Size = new Size( 109 , 27 );
-            this.txtOldSpeed.TabIndex = 100;
-            this.txtOldSpeed.TextAlign = HorizontalAlignment.Center;
+            // txtOldI2cAddr
+            this.txtOldI2cAddr.Location = new Point( 97 , 22 );
+            this.txtOldI2cAddr.Margin = new Padding( 4 , 7 , 4 , 7 );
+            this.txtOldI2cAddr.MaxLength = 2;
+            this.txtOldI2cAddr.Name = "txtOldI2cAddr";
+            this.txtOldI2cAddr.ReadOnly = true;
+            this.txtOldI2cAddr.Size = new Size( 109 , 27 );
+            this.txtOldI2cAddr.TabIndex = 100;
+            this.txtOldI2cAddr.TextAlign = HorizontalAlignment.Center;
 
             // dgvChipID
             this.dgvChipID.AllowUserToAddRows = false;
