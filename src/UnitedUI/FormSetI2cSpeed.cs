@@ -102,7 +102,7 @@ namespace UnitedUI
             this.Close();
         }
 
-        private void FormSet2cSpeed_FormClosing( object sender , FormClosingEventArgs e )
+        private void FormSetI2cSpeed_FormClosing( object sender , FormClosingEventArgs e )
         {
             // Drops the shared reference to this dialog once it closes.
             Define.FrmSetI2cSpeed = null;
@@ -258,7 +258,7 @@ namespace UnitedUI
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "I2C Speed";
             this.Load += new EventHandler( this.FormSetI2cSpeed_Load );
-            this.FormClosing += new FormClosingEventHandler( this.FormSet2cSpeed_FormClosing );
+            this.FormClosing += new FormClosingEventHandler( this.FormSetI2cSpeed_FormClosing );
             this.groupBox1.ResumeLayout( false );
             this.groupBox1.PerformLayout();
             ( (System.ComponentModel.ISupportInitialize)this.nudNewI2cSpeed ).EndInit();
