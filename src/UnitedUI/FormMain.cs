@@ -1583,7 +1583,7 @@ namespace UnitedUI
             {
                 if (str == null)
                 {
-                    throw new Exception(); ;
+                    throw new Exception();
                 }
 
                 int value = Convert.ToInt16(str, 16);
@@ -1596,7 +1596,7 @@ namespace UnitedUI
             }
             finally
             {
-                dgvSingleRegister[col, 0].Value = str.ToString();
+                dgvSingleRegister[col, 0].Value = str;
 
 
                 if (col == 1)

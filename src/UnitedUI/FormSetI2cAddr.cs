@@ -132,7 +132,7 @@ namespace UnitedUI
             finally
             {
                 // The result, parsed or fallback, is always written back to the cell.
-                dgvChipID[X , 0].Value = value.ToString();
+                dgvChipID[X , 0].Value = value;
             }
         }
 
