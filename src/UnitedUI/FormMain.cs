@@ -99,7 +99,7 @@ namespace UnitedUI
 
         private int m_iStatusLabelDisTime;
         private bool m_bRelayOnFlag;
-        private int m_iProgessCnt;
+        private int m_iProgressCnt;
         private Thread m_RecvDataThread;
         private ReceiveThread m_RTH;
         private PelneMex.FormProgress m_frmProgress;
@@ -835,7 +835,7 @@ namespace UnitedUI
 
             if (m_progressMode != ProgressMode.None)
             {
-                if (++m_iProgessCnt > PROGRESS_DELAY_CNT)
+                if (++m_iProgressCnt > PROGRESS_DELAY_CNT)
                 {
                     EndProgress(Result.FAIL);
                 }
@@ -1444,7 +1444,7 @@ namespace UnitedUI
             m_frmProgress = new PelneMex.FormProgress(Location.X + (Width / 2), Location.Y + (Height / 2), C_PM_NAME[(int)m_progressMode]);
             m_frmProgress.Show();
 
-            m_iProgessCnt = 0;
+            m_iProgressCnt = 0;
         }
 
         /// <summary>
@@ -1473,7 +1473,7 @@ namespace UnitedUI
             }
 
             m_progressMode = ProgressMode.None;
-            m_iProgessCnt = 0;
+            m_iProgressCnt = 0;
 
             tmrHwStat.Enabled = true;
             BtnDisplay();
@@ -1507,7 +1507,7 @@ namespace UnitedUI
             }
 
             m_progressMode = ProgressMode.None;
-            m_iProgessCnt = 0;
+            m_iProgressCnt = 0;
 
             tmrHwStat.Enabled = true;
             BtnDisplay();

@@ -60,7 +60,7 @@ namespace PelneMex.DynamicGraphEx
 			}
 		}
 
-		public ToolStrip ToopStrip1
+		public ToolStrip ToolStrip1
 		{
 			get
 			{

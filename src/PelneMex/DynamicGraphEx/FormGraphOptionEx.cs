@@ -25,7 +25,7 @@ namespace PelneMex.DynamicGraphEx
         private decimal m_oldXCount;
         private FormGraphEx m_parent;
 
-        public FormGraphOptionEx(FormGraphEx parent, bool useSecondaryYAsxis)
+        public FormGraphOptionEx(FormGraphEx parent, bool useSecondaryYAxis)
         {
             InitializeComponent();
             m_parent = parent;
@@ -35,10 +35,10 @@ namespace PelneMex.DynamicGraphEx
             // Raises cbbItems_SelectedIndexChanged while m_formShown is still false, so loading
             // the axis values does not trigger the min/max linkage or the duplicate-value warning.
             cbbItems.SelectedIndex = 0;
-            m_useSecondaryYAxis = useSecondaryYAsxis;
+            m_useSecondaryYAxis = useSecondaryYAxis;
         }
 
-        public FormGraphOptionEx(FormGraphEx parent, int controlNo, bool useSecondaryYAsxis)
+        public FormGraphOptionEx(FormGraphEx parent, int controlNo, bool useSecondaryYAxis)
         {
             InitializeComponent();
             m_parent = parent;
@@ -49,7 +49,7 @@ namespace PelneMex.DynamicGraphEx
             // that chart.
             cbbItems.SelectedIndex = controlNo + 1;
             cbbItems.Enabled = false;
-            m_useSecondaryYAxis = useSecondaryYAsxis;
+            m_useSecondaryYAxis = useSecondaryYAxis;
         }
 
         private void FormGraphOption_Load(object sender, EventArgs e)

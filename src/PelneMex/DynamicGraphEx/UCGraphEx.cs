@@ -210,10 +210,10 @@ namespace PelneMex.DynamicGraphEx
 
             if (this.m_expanded)
             {
-                // Fills the parent's client area below ToopStrip1. BringToFront keeps it above the
+                // Fills the parent's client area below ToolStrip1. BringToFront keeps it above the
                 // sibling graphs.
-                this.Location = new Point(0, this.m_parent.ToopStrip1.Height);
-                this.Size = new Size(this.m_parent.ClientSize.Width, this.m_parent.ClientSize.Height - this.m_parent.ToopStrip1.Height);
+                this.Location = new Point(0, this.m_parent.ToolStrip1.Height);
+                this.Size = new Size(this.m_parent.ClientSize.Width, this.m_parent.ClientSize.Height - this.m_parent.ToolStrip1.Height);
                 this.BringToFront();
 
                 this.cmsiExpandReduce.Text = "Reduce";
