@@ -79,6 +79,21 @@ namespace UnitedUI.Tests
                 Assert.Equal("", dgv[1, 3].Value);
                 Assert.Equal("44", dgv[1, 2].Value);
                 Assert.Equal("44", Define.RegControl.GetRegisterValue("02"));
+
+                // An address typed in the Single Register box moves the grid to that register,
+                // so the box's value and a following Write are 0A's, not 08's.
+                DataGridView single = (DataGridView)form.Controls.Find("dgvSingleRegister", true)[0];
+                Define.RegControl.ForceSetVal("0A", "3C");
+                dgv[1, 8].Value = "3C";
+                dgv.CurrentCell = dgv[1, 6];
+                single.CurrentCell = single[0, 0];
+                single.BeginEdit(false);
+                single.EditingControl.Text = "0A";
+                single.EndEdit();
+                Application.DoEvents();
+                Assert.Equal("0A", dgv[0, 8].Value);
+                Assert.Equal("3C", single[1, 0].Value);
+                Assert.Single(dgv.SelectedCells);
             }
             finally
             {

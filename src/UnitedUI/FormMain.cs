@@ -1617,8 +1617,8 @@ namespace UnitedUI
         }
 
         /// <summary>
-        /// Same column-major walk as DisplayRegister; selects the first address cell whose text
-        /// equals addr exactly, so the case must match.
+        /// Same column-major walk as DisplayRegister; makes the first address cell whose text
+        /// equals addr exactly the current cell, so the case must match.
         /// </summary>
         private void SelectRegister(string addr)
         {
@@ -1638,7 +1638,7 @@ namespace UnitedUI
 
                 if (dgv[col, row].Value.ToString() == addr)
                 {
-                    dgv[col, row].Selected = true;
+                    dgv.CurrentCell = dgv[col, row];
                     return;
                 }
 
